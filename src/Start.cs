@@ -1,0 +1,7 @@
+class Start
+{
+    static void Main()
+    {
+        _SmallBasicProgram._Main();
+    }
+}
