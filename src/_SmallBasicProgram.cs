@@ -48,7 +48,7 @@ class _SmallBasicProgram
             if ((num == array[i]))
             {
                 Microsoft.SmallBasic.Library.TextWindow.WriteLine(((num + " entered is in index ") + i));
-                exit();
+                printcount();
             }
             if ((num != array[i]))
             {
@@ -81,9 +81,9 @@ class _SmallBasicProgram
     }
 
     /// <summary>
-    /// Only prints the count so far and returns to the loop.
+    /// Prints the count so far and returns to the loop.
     /// </summary>
-    internal static void exit()
+    internal static void printcount()
     {
         Microsoft.SmallBasic.Library.TextWindow.WriteLine((((("To search the number " + num) + " the program has to loop ") + count) + " times"));
     }
